@@ -287,19 +287,30 @@ namespace VeldaVex
             }
             return bSuccess;
         }
-        /// <summary>
-        /// Always returns false without sending anything.
-        /// </summary>
         public bool Set3V3MStatus(bool Status)
         {
-            return false;
+            byte[] TransmitBuffer = { Convert.ToByte(Status ? CMD.CMD_SET_3V3M_ON : CMD.CMD_SET_3V3M_OFF) };
+
+            return USB.SetReport(TransmitBuffer);
         }
-        /// <summary>
-        /// Always returns false and leaves Status unchanged.
-        /// </summary>
         public bool Get3V3MStatus(ref bool Status)
         {
-            return false;
+            bool bSuccess = false;
+            byte[] ReceiveBuffer = new byte[64];
+
+
+            if (USB.SetReport(new byte[] { Convert.ToByte(CMD.CMD_GET_3V3M_STATUS) }))
+            {
+                if (USB.GetReport(ref ReceiveBuffer))
+                {
+                    if (ReceiveBuffer[0] == Convert.ToByte(RSL.RSL_CMD_OK))
+                    {
+                        Status = (ReceiveBuffer[1] == 0x01 ? true : false);
+                        bSuccess = true;
+                    }
+                }
+            }
+            return bSuccess;
         }
         /// <summary>
         /// Same layout as GetADCI5V0M: no status check, value in bytes 1..4, overflow above 65535

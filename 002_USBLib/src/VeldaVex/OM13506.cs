@@ -23,6 +23,7 @@ namespace VeldaVex
             // write: 0x38 * 2 = 0x70.
             _I2CSlaveAddress = (byte)(0x38 * 2);
             SetVLCDCurrentConst(61.81834, 115.0336);
+            SetVDDCurrentConst(4590.9, 712.78);
         }
 
         public bool Open()
@@ -71,13 +72,9 @@ namespace VeldaVex
             return _Board.GetGPIO5Duty(ref Duty);
         }
 
-        /// <summary>
-        /// Setting IFS and reset is not supported here and always returns false; only reading goes
-        /// to the board.
-        /// </summary>
         public bool SetIFSStatus(bool Status)
         {
-            return false;
+            return _Board.SetGPIO1Status(Status);
         }
         public bool GetIFSStatus(ref bool Status)
         {
@@ -85,7 +82,7 @@ namespace VeldaVex
         }
         public bool SetResetStatus(bool Status)
         {
-            return false;
+            return _Board.SetGPIO2Status(Status);
         }
         public bool GetResetStatus(ref bool Status)
         {
@@ -155,8 +152,7 @@ namespace VeldaVex
         }
 
         /// <summary>
-        /// The values stored here are not used by GetVDDCurrent, which uses its own fixed
-        /// constants.
+        /// Line through ADC counts: count = A * current + B.
         /// </summary>
         public void SetVDDCurrentConst(double VDDCurrentA, double VDDCurrentB)
         {
@@ -170,9 +166,9 @@ namespace VeldaVex
 
             if (_Board.GetADCI3V3M(ref BufValue))
             {
-                // Fixed calibration: a count of 1172 gives (1172 - 712.78) / 4590.9 ≈ 0.100.
+                // With the defaults, a count of 1172 gives (1172 - 712.78) / 4590.9 ≈ 0.100.
                 // Results are floored at 0.030, so the lowest reported value is 0.030, not 0.
-                Current = (Convert.ToDouble(BufValue) - 712.78) / 4590.9;
+                Current = (Convert.ToDouble(BufValue) - _VDDCurrentB) / _VDDCurrentA;
                 if (Current < 0.030)
                     Current = 0.030;
 
