@@ -119,7 +119,7 @@ namespace LCDDriverGUI
                             IDDVLCDBuffer[i] = IDDVLCDBuffer[i + 1];
                             if (i >= (IDDVLCDBuffer.Length - 10))  IDDaverage += IDDVLCDBuffer[i];
                         }
-                        if ((MdiParent as MainForm).OM13506Board.GetVLCDCurrent(out PointY) == true)
+                        if ((MdiParent as MainForm).OM13506Board.GetVLCDCurrent(ref PointY) == true)
                         {
                             IDDVLCDBuffer[IDDVLCDBuffer.Length - 1] = PointY;
                         }
@@ -144,7 +144,7 @@ namespace LCDDriverGUI
                             if (i >= (IDDVDDBuffer.Length - 10)) IDDaverage += IDDVDDBuffer[i];
                         }
                        
-                        if ((MdiParent as MainForm).OM13506Board.GetVDDCurrent(out PointY) == true)
+                        if ((MdiParent as MainForm).OM13506Board.GetVDDCurrent(ref PointY) == true)
                         {
                             IDDVDDBuffer[IDDVDDBuffer.Length - 1] = PointY;
                         }
@@ -213,7 +213,7 @@ namespace LCDDriverGUI
 
             // A failed read drops the point, so the fit uses fewer points. With none, Average
             // throws InvalidOperationException.
-            if (_MainForm.BoardInterface.GetADCI5V0M(out adcdata) == true)
+            if (_MainForm.BoardInterface.GetADCI5V0M(ref adcdata) == true)
             {
                 points.Add(new XYPoint { X = 11.9, Y = adcdata });
             }
@@ -221,7 +221,7 @@ namespace LCDDriverGUI
             _MainForm.OM13506Board.I2CWrite(new byte[] { 0x01, 0x04 }); //Turnon LCDSEGL4
             Thread.Sleep(3000);//Give time for Capacitors to Stabilize
 
-            if (_MainForm.BoardInterface.GetADCI5V0M(out adcdata) == true)
+            if (_MainForm.BoardInterface.GetADCI5V0M(ref adcdata) == true)
             {
                 points.Add(new XYPoint { X = 20.5, Y = adcdata });
             }
@@ -229,7 +229,7 @@ namespace LCDDriverGUI
             _MainForm.OM13506Board.I2CWrite(new byte[] { 0x01, 0x08 }); //Turnon LCDSEGL8
             Thread.Sleep(3000);//Give time for Capacitors to Stabilize
 
-            if (_MainForm.BoardInterface.GetADCI5V0M(out adcdata) == true)
+            if (_MainForm.BoardInterface.GetADCI5V0M(ref adcdata) == true)
             {
                 points.Add(new XYPoint { X = 28.8, Y = adcdata });
             }
@@ -237,7 +237,7 @@ namespace LCDDriverGUI
             _MainForm.OM13506Board.I2CWrite(new byte[] { 0x01, 0x0c }); //Turnon LCDSEGL12
             Thread.Sleep(3000);//Give time for Capacitors to Stabilize
 
-            if (_MainForm.BoardInterface.GetADCI5V0M(out adcdata) == true)
+            if (_MainForm.BoardInterface.GetADCI5V0M(ref adcdata) == true)
             {
                 points.Add(new XYPoint { X = 36.7, Y = adcdata });
             }
@@ -248,7 +248,7 @@ namespace LCDDriverGUI
 
             Thread.Sleep(3000);//Give time for Capacitors to Stabilize
 
-            if (_MainForm.BoardInterface.GetADCI5V0M(out adcdata) == true)
+            if (_MainForm.BoardInterface.GetADCI5V0M(ref adcdata) == true)
             {
                 points.Add(new XYPoint { X = 4.27, Y = adcdata });
             }
@@ -256,7 +256,7 @@ namespace LCDDriverGUI
             _MainForm.OM13506Board.I2CWrite(new byte[] { 0x01, 0x04 }); //Turnon LCDSEGL4
             Thread.Sleep(3000);//Give time for Capacitors to Stabilize
 
-            if (_MainForm.BoardInterface.GetADCI5V0M(out adcdata) == true)
+            if (_MainForm.BoardInterface.GetADCI5V0M(ref adcdata) == true)
             {
                 points.Add(new XYPoint { X = 5.93, Y = adcdata });
             }
@@ -264,7 +264,7 @@ namespace LCDDriverGUI
             _MainForm.OM13506Board.I2CWrite(new byte[] { 0x01, 0x08 }); //Turnon LCDSEGL8
             Thread.Sleep(3000);//Give time for Capacitors to Stabilize
 
-            if (_MainForm.BoardInterface.GetADCI5V0M(out adcdata) == true)
+            if (_MainForm.BoardInterface.GetADCI5V0M(ref adcdata) == true)
             {
                 points.Add(new XYPoint { X = 7.58, Y = adcdata });
             }
@@ -272,7 +272,7 @@ namespace LCDDriverGUI
             _MainForm.OM13506Board.I2CWrite(new byte[] { 0x01, 0x0c }); //Turnon LCDSEGL12
             Thread.Sleep(3000);//Give time for Capacitors to Stabilize
 
-            if (_MainForm.BoardInterface.GetADCI5V0M(out adcdata) == true)
+            if (_MainForm.BoardInterface.GetADCI5V0M(ref adcdata) == true)
             {
                 points.Add(new XYPoint { X = 9.20, Y = adcdata });
             }
