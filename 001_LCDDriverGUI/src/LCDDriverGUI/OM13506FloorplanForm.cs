@@ -65,7 +65,8 @@ namespace LCDDriverGUI
 		private void AddSegment(byte[,] Table, int Row, Image Art, Rectangle Place)
 		{
 			PictureBox Picture = new PictureBox();
-			Picture.BackColor = Color.Transparent;
+			// A faint ghost of the segment shows where to click while it is off.
+			Picture.BackColor = Color.FromArgb(32, Color.Black);
 			Picture.Bounds = Place;
 			Picture.InitialImage = Art;
 			Picture.SizeMode = PictureBoxSizeMode.StretchImage;
