@@ -80,8 +80,8 @@ namespace LCDDriverTests
         {
             using (RunningProgram Program = new RunningProgram())
             {
-                Program.Form.ShowBigNumber(47);
                 Program.Form.showvalue(2);
+                Program.Form.ShowBigNumber(47);
                 RunningProgram.Call(Program.Form, "displayToolStripMenuItem_Click_1", null, EventArgs.Empty);
 
                 // Units 7: A B C; tens 4: B C F G; bars 1 and 2.
