@@ -88,5 +88,23 @@ namespace LCDDriverTests
                 Assert.Equal("4.1 μA", Consumption.labelIDDVLCD.Text);
             }
         }
+        [Fact]
+        public void HiddenBuzzerDigitAndCalibrationHandlersRun()
+        {
+            using (RunningProgram Program = new RunningProgram())
+            {
+                RunningProgram.Call(Program.Form, "button1_Click_1", null, EventArgs.Empty);
+                Assert.Equal(1, Program.Plugged.Board.Values[VeldaVex.DB1.CMD.CMD_SET_BUZZER_ON]);
+                RunningProgram.Field<Slide>(Program.Form, "slide1").Value = 440;
+                Assert.Equal(13636u, Program.Plugged.Board.BuzzerDivisor);
+
+                // Every small digit lights segment B (15,5) or C (10,5).
+                RunningProgram.Call(Program.Form, "button2_Click", null, EventArgs.Empty);
+                Assert.NotEqual(0, (Program.Plugged.Board.PCF8553[10] | Program.Plugged.Board.PCF8553[15]) & 0x20);
+
+                RunningProgram.Call(Program.Form.OM13506ConsumptionForm, "button1_Click", null, EventArgs.Empty);
+                Assert.Equal(0, Program.Plugged.Board.PCF8553[4]);
+            }
+        }
     }
 }
