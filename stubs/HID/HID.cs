@@ -174,6 +174,8 @@ namespace USBLib
 
         internal static string Setting(string DevicePath, string Key)
         {
+            if (!File.Exists(DevicePath))
+                return null;
             foreach (string Line in File.ReadAllLines(DevicePath))
             {
                 string[] Pair = Line.Split(new[] { '=' }, 2);
