@@ -105,23 +105,33 @@ namespace USBLib
 
         public bool SendOutputReportViaControlTransfer(SafeFileHandle Handle, byte[] OutputReportBuffer)
         {
-            string DevicePath = PathOf(Handle);
+            Board Plugged = PluggedBoard(Handle);
 
-            if (!File.Exists(DevicePath))
+            if (Plugged == null)
                 return false;
-            Board.Of(DevicePath).Command(OutputReportBuffer);
+            Plugged.Command(OutputReportBuffer);
             return true;
         }
 
         public bool GetInputReportViaControlTransfer(SafeFileHandle Handle, ref byte[] InputReportBuffer)
         {
-            string DevicePath = PathOf(Handle);
+            Board Plugged = PluggedBoard(Handle);
 
-            if (!File.Exists(DevicePath))
+            if (Plugged == null)
                 return false;
             Array.Clear(InputReportBuffer, 0, InputReportBuffer.Length);
-            Board.Of(DevicePath).Reply.CopyTo(InputReportBuffer, 1);
+            Plugged.Reply.CopyTo(InputReportBuffer, 1);
             return true;
+        }
+
+        /// <summary>
+        /// The board behind the handle, or null once its device file is gone.
+        /// </summary>
+        private static Board PluggedBoard(SafeFileHandle Handle)
+        {
+            string DevicePath = PathOf(Handle);
+
+            return File.Exists(DevicePath) ? Board.Of(DevicePath) : null;
         }
 
         private static string PathOf(SafeFileHandle Handle)

@@ -33,17 +33,25 @@ namespace NationalInstruments.UI.WindowsForms
         public void EndInit() { }
 
         /// <summary>
+        /// The area left below the caption.
+        /// </summary>
+        protected Rectangle BelowCaption()
+        {
+            if (!CaptionVisible || Caption == "")
+                return ClientRectangle;
+            int CaptionHeight = (CaptionFont ?? Font).Height + 2;
+            return new Rectangle(0, CaptionHeight, Width, Math.Max(1, Height - CaptionHeight));
+        }
+
+        /// <summary>
         /// Draws the caption and gives back the area left below it.
         /// </summary>
         protected Rectangle DrawCaption(Graphics Graphics)
         {
-            if (!CaptionVisible || Caption == "")
-                return ClientRectangle;
-            Font CaptionTextFont = CaptionFont ?? Font;
-            using (Brush Brush = new SolidBrush(CaptionForeColor))
-                Graphics.DrawString(Caption, CaptionTextFont, Brush, 0, 0);
-            int CaptionHeight = CaptionTextFont.Height + 2;
-            return new Rectangle(0, CaptionHeight, Width, Math.Max(1, Height - CaptionHeight));
+            if (CaptionVisible)
+                using (Brush Brush = new SolidBrush(CaptionForeColor))
+                    Graphics.DrawString(Caption, CaptionFont ?? Font, Brush, 0, 0);
+            return BelowCaption();
         }
     }
 
@@ -133,14 +141,8 @@ namespace NationalInstruments.UI.WindowsForms
 
         private void MoveTo(MouseEventArgs e)
         {
-            Rectangle Track = Bar(CaptionArea());
+            Rectangle Track = Bar(BelowCaption());
             Value = Range.Minimum + (Range.Maximum - Range.Minimum) * (Track.Bottom - e.Y) / Track.Height;
-        }
-
-        private Rectangle CaptionArea()
-        {
-            using (Graphics Graphics = CreateGraphics())
-                return DrawCaption(Graphics);
         }
 
         protected override void OnPaint(PaintEventArgs e)
