@@ -62,9 +62,10 @@ namespace USBLib
         public SafeFileHandle OpenHandle(string DevicePathName, bool ReadAndWrite)
         {
             FileStream Stream = new FileStream(DevicePathName, FileMode.Open, ReadAndWrite ? FileAccess.ReadWrite : FileAccess.Read, FileShare.ReadWrite | FileShare.Delete);
-            SafeFileHandle Handle = Stream.SafeFileHandle;
+            SafeFileHandle Handle = new SafeFileHandle(Stream.SafeFileHandle.DangerousGetHandle(), true);
 
-            // The handle outlives this stream; it is closed by its owner or when collected.
+            // The handle outlives this stream and owns the file descriptor; it is closed by its
+            // owner or when collected.
             GC.SuppressFinalize(Stream);
             Paths.Add(Handle, DevicePathName);
             return Handle;

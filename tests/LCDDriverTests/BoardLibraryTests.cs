@@ -29,6 +29,8 @@ namespace LCDDriverTests
 
             Assert.True(Kit.IsPresent());
             Assert.True(Kit.Open());
+            Assert.True(Kit.Open());
+            Assert.True(Kit.IsOpen());
             Assert.True(Board.GetStringID(ref Serial));
             Assert.Equal("OM13506", Serial);
 

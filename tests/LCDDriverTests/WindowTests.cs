@@ -81,7 +81,9 @@ namespace LCDDriverTests
             using (RunningProgram Program = new RunningProgram())
             {
                 Program.Form.showvalue(2);
+                Program.Form.OM13506Board.I2CWrite(new byte[] { 20, 0x5A });
                 Program.Form.ShowBigNumber(47);
+                Assert.Equal(0x5A, Program.Plugged.Board.PCF8553[20]);
                 RunningProgram.Call(Program.Form, "displayToolStripMenuItem_Click_1", null, EventArgs.Empty);
 
                 // Units 7: A B C; tens 4: B C F G; bars 1 and 2.

@@ -633,7 +633,7 @@ namespace LCDDriverGUI
 			if (Number < 100)
 			{
 				byte[] LCD = new byte[16];
-				byte[] DataToWrite = new byte[16];
+				byte[] DataToWrite = new byte[15];
 				//Read the LCD data
 				OM13506Board.I2CWrite(new byte[] { 6 });
 				OM13506Board.I2CRead(ref LCD, 14);

@@ -151,8 +151,8 @@ namespace USBLib
         }
 
         /// <summary>
-        /// Reopens only when the found path differs from the one held; if the device is open on the
-        /// same path this returns false and _IsOpen becomes false, though the handle stays open.
+        /// Reopens only when the found path differs from the one held, closing the old handle first;
+        /// if the device is open on the same path this keeps it open and returns true.
         /// </summary>
         public bool Open()
         {
@@ -162,8 +162,10 @@ namespace USBLib
             {
                 if (_IsOpen)
                 {
+                    IsOpen = true;
                     if (_DevicePathname != _FindDevicePathname)
                     {
+                        _DeviceHandle.Close();
                         IsOpen = Open(_FindDevicePathname);
                     }
                 }
@@ -264,9 +266,9 @@ namespace USBLib
                                 if ((myHID.DeviceAttributes.VendorID == _VendorID) && (myHID.DeviceAttributes.ProductID == _ProductID))
                                 {
                                     DeviceFound = true;
-                                    // The matching handle is left open and never stored; only its
-                                    // path is kept for Open.
+                                    // Only the path is kept for Open; the probe handle is closed.
                                     _FindDevicePathname = strDevicePathName;
+                                    hFile.Close();
                                 }
                                 else
                                 {
@@ -399,6 +401,8 @@ namespace USBLib
             {
                 if (_IsOpen)
                 {
+                    // Cleared first so that no bytes of a longer earlier report are sent again.
+                    Array.Clear(_OutputReportBuffer, 0, _OutputReportBuffer.Length);
                     // Report ID 0 precedes the payload, so BufferTX may hold at most the output
                     // report length minus one byte; a longer one throws inside the try and yields
                     // false.

@@ -265,8 +265,7 @@ namespace VeldaVex
             return bSuccess;
         }
         /// <summary>
-        /// Unlike the other getters, the reply's status byte is not checked; any received report is
-        /// decoded as a measurement.
+        /// Like the other getters, a reply other than RSL_CMD_OK fails; so does a count above 65535.
         /// </summary>
         public bool GetADCI5V0M(ref UInt16 Value)
         {
@@ -278,11 +277,13 @@ namespace VeldaVex
             {
                 if (USB.GetReport(ref ReceiveBuffer))
                 {
-                    // Bytes 1..4 are read as a little-endian UInt32 on typical hosts;
-                    // Convert.ToUInt16 throws OverflowException if it exceeds 65535, e.g. 70000.
-                    Value = Convert.ToUInt16(BitConverter.ToUInt32(ReceiveBuffer, 1));
+                    // Bytes 1..4 are read as a little-endian UInt32 on typical hosts.
+                    if (ReceiveBuffer[0] == Convert.ToByte(RSL.RSL_CMD_OK) && BitConverter.ToUInt32(ReceiveBuffer, 1) <= UInt16.MaxValue)
+                    {
+                        Value = Convert.ToUInt16(BitConverter.ToUInt32(ReceiveBuffer, 1));
                     
-                    bSuccess = true;
+                        bSuccess = true;
+                    }
                 }
             }
             return bSuccess;
@@ -313,8 +314,7 @@ namespace VeldaVex
             return bSuccess;
         }
         /// <summary>
-        /// Same layout as GetADCI5V0M: no status check, value in bytes 1..4, overflow above 65535
-        /// throws.
+        /// Same layout and checks as GetADCI5V0M: status byte, then the count in bytes 1..4.
         /// </summary>
         public bool GetADCI3V3M(ref UInt16 Value)
         {
@@ -326,9 +326,12 @@ namespace VeldaVex
             {
                 if (USB.GetReport(ref ReceiveBuffer))
                 {
-                    Value = Convert.ToUInt16(BitConverter.ToUInt32(ReceiveBuffer, 1));
+                    if (ReceiveBuffer[0] == Convert.ToByte(RSL.RSL_CMD_OK) && BitConverter.ToUInt32(ReceiveBuffer, 1) <= UInt16.MaxValue)
+                    {
+                        Value = Convert.ToUInt16(BitConverter.ToUInt32(ReceiveBuffer, 1));
 
-                    bSuccess = true;
+                        bSuccess = true;
+                    }
                 }
             }
             return bSuccess;
