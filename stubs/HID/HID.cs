@@ -217,7 +217,7 @@ namespace USBLib
                 BuzzerDivisor = BitConverter.ToUInt32(Report, 2);
             else if (Code == DB1.CMD.CMD_DAC_WRITE)
                 DAC = BitConverter.ToUInt32(Report, 2);
-            else if (Code == DB1.CMD.CMD_GET_ADC_I3V3M || Code == DB1.CMD.CMD_GET_ADC_I5V5M)
+            else if (Code == DB1.CMD.CMD_GET_ADC_I3V3M || Code == DB1.CMD.CMD_GET_ADC_I5V0M)
             {
                 Answer = new byte[5];
                 Answer[0] = (byte)DB1.RSL.RSL_CMD_OK;

@@ -46,14 +46,11 @@ namespace LCDDriverGUI
             double sumOfYSq = 0;
             double ssX = 0;
             double ssY = 0;
-            double otherDenominator = 0;
             double sumCodeviates = 0;
             double sCo = 0;
             double count = exclusiveEnd - inclusiveStart;
             double meanX = 0;
             double meanY = 0;
-            double corr = 0;
-            double otherNumerator = 0;
 
             for (int ctr = inclusiveStart; ctr < exclusiveEnd; ctr++)
             {
@@ -97,10 +94,8 @@ namespace LCDDriverGUI
         private void timer1_Tick(object sender, EventArgs e)
         {
             double PointY;
-            ushort adcdata;
             double IDDaverage;
 
-            byte[] tmpbuffer = new byte[64];
             PointY = 0;
 
             // The form must have a MainForm as MdiParent. Otherwise the cast gives null and this
@@ -195,9 +190,6 @@ namespace LCDDriverGUI
         private void button1_Click(object sender, EventArgs e)
         {
              ushort adcdata;
-            double[] x = new double[10];
-            double[] y = new double[10];
-            double rsquared;
             double yintercept;
             double slope;
             List<XYPoint> points = new List<XYPoint>();
@@ -279,7 +271,7 @@ namespace LCDDriverGUI
 
             // The second out value is the negated intercept, so negating it again passes the real
             // intercept. The fit maps each reference X to its ADC count.
-            List<XYPoint> bestFit = GenerateLinearBestFit(points, out slope, out yintercept);
+            GenerateLinearBestFit(points, out slope, out yintercept);
             _MainForm.OM13506Board.SetVLCDCurrentConst(slope, -yintercept);
         }
 

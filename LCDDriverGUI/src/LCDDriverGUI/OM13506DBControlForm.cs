@@ -83,13 +83,12 @@ namespace LCDDriverGUI
 				// Set before any control changes, because each assignment below raises that
 				// control's change event.
 				Updating = true;
-				Byte[] buffer = new byte[64];
 				_MainForm.OM13506Board.GetLCDBackLightBlueDuty(ref val);		
-				slideBlue.Value=(double)val;
+				slideBlue.Value=val;
 				_MainForm.OM13506Board.GetLCDBackLightGreenDuty(ref val);		
-				slideGreen.Value=(double)val;
+				slideGreen.Value=val;
 				_MainForm.OM13506Board.GetLCDBackLightRedDuty(ref val);		
-				slideRed.Value=(double)val;
+				slideRed.Value=val;
 
 				_MainForm.OM13506Board.GetVDDSWStatus(ref StsSw);		
 				switchVDD.Value=StsSw;	
@@ -107,8 +106,8 @@ namespace LCDDriverGUI
 				if (_MainForm.OM13506Board.IsOpen())
 				{
 					// Reset status always follows the VDD switch, so both get the same value.
-					_MainForm.OM13506Board.SetVDDSWStatus(Convert.ToBoolean(switchVDD.Value));
-					_MainForm.OM13506Board.SetResetStatus(Convert.ToBoolean(switchVDD.Value));
+					_MainForm.OM13506Board.SetVDDSWStatus(switchVDD.Value);
+					_MainForm.OM13506Board.SetResetStatus(switchVDD.Value);
 				}		
 		}
 
@@ -116,14 +115,14 @@ namespace LCDDriverGUI
 		{
 			if (Updating==false)
 				if (_MainForm.OM13506Board.IsOpen())
-					_MainForm.OM13506Board.SetVLCDSWStatus(Convert.ToBoolean(switchVLCD.Value));		
+					_MainForm.OM13506Board.SetVLCDSWStatus(switchVLCD.Value);		
 		}
 
 		private void switchBacklight_StateChanged(object sender, NationalInstruments.UI.ActionEventArgs e)
 		{
 			if (Updating==false)
 				if (_MainForm.OM13506Board.IsOpen())
-					_MainForm.OM13506Board.SetBackLightSWStatus(Convert.ToBoolean(switchBacklight.Value));				
+					_MainForm.OM13506Board.SetBackLightSWStatus(switchBacklight.Value);				
 		}
 
 		private void switchReset_StateChanged(object sender, NationalInstruments.UI.ActionEventArgs e)

@@ -201,14 +201,14 @@ namespace USBLib
 
                         if (_DeviceHID.Capabilities.InputReportByteLength > 0)
                         {
-                            _InputReportBuffer = new byte[(long)_DeviceHID.Capabilities.InputReportByteLength];
+                            _InputReportBuffer = new byte[_DeviceHID.Capabilities.InputReportByteLength];
                             // The stream exists only if the device has input reports; it shares
                             // the handle, so closing the handle ends it as well.
                             _DeviceHandleData = new FileStream(_DeviceHandle, FileAccess.ReadWrite, _InputReportBuffer.Length, false);
                         }
                         if (_DeviceHID.Capabilities.OutputReportByteLength > 0)
                         {
-                            _OutputReportBuffer = new byte[(long)_DeviceHID.Capabilities.OutputReportByteLength];
+                            _OutputReportBuffer = new byte[_DeviceHID.Capabilities.OutputReportByteLength];
                         }
 
                         // Drops any input reports queued before this open so that the first read

@@ -17,7 +17,7 @@ namespace VeldaVex
         public enum CMD
         {
             CMD_GET_ADC_I3V3M = 0,
-            CMD_GET_ADC_I5V5M = 1,
+            CMD_GET_ADC_I5V0M = 1,
             CMD_GET_ADC_I = 2,
             CMD_SET_LED_RED_DUTY = 3,
             CMD_GET_LED_RED_DUTY = 4,
@@ -273,7 +273,7 @@ namespace VeldaVex
             bool bSuccess = false;
 
 
-            if (USB.SetReport(new byte[] { Convert.ToByte(CMD.CMD_GET_ADC_I5V5M) }))
+            if (USB.SetReport(new byte[] { Convert.ToByte(CMD.CMD_GET_ADC_I5V0M) }))
             {
                 if (USB.GetReport(ref ReceiveBuffer))
                 {
@@ -376,7 +376,7 @@ namespace VeldaVex
             {
                 // The device takes a divisor rather than a frequency: integer division of 6000000,
                 // e.g. 100 -> 60000, 440 -> 13636, 10000 -> 600.
-                RegisterValue = Convert.ToUInt32(6000000 / Frequency);
+                RegisterValue = 6000000 / Frequency;
                 // BitConverter uses host byte order, little-endian on typical Windows hosts, so
                 // the divisor goes out low byte first.
                 TransmitBuffer = BitConverter.GetBytes(RegisterValue);
@@ -470,7 +470,7 @@ namespace VeldaVex
         }
         public bool SetGPIO3Duty(byte Duty)
         {
-            byte[] TransmitBuffer = { Convert.ToByte(CMD.CMD_SET_GPIO3_DUTY), Convert.ToByte(Duty)};
+            byte[] TransmitBuffer = { Convert.ToByte(CMD.CMD_SET_GPIO3_DUTY), Duty};
 
             return USB.SetReport(TransmitBuffer);
         }
@@ -520,7 +520,7 @@ namespace VeldaVex
         }
         public bool SetGPIO4Duty(byte Duty)
         {
-            byte[] TransmitBuffer = { Convert.ToByte(CMD.CMD_SET_GPIO4_DUTY), Convert.ToByte(Duty) };
+            byte[] TransmitBuffer = { Convert.ToByte(CMD.CMD_SET_GPIO4_DUTY), Duty };
 
             return USB.SetReport(TransmitBuffer);
         }
@@ -570,7 +570,7 @@ namespace VeldaVex
         }
         public bool SetGPIO5Duty(byte Duty)
         {
-            byte[] TransmitBuffer = { Convert.ToByte(CMD.CMD_SET_GPIO5_DUTY), Convert.ToByte(Duty) };
+            byte[] TransmitBuffer = { Convert.ToByte(CMD.CMD_SET_GPIO5_DUTY), Duty };
 
             return USB.SetReport(TransmitBuffer);
         }
@@ -685,9 +685,7 @@ namespace VeldaVex
         /// </summary>
         public bool DACWrite(UInt32 Value)
         {     
-            // Value is already UInt32, so this conversion cannot fail and only copies it.
-            UInt32 Integer32 = Convert.ToUInt32(Value);
-            byte[] TransmitBuffer = BitConverter.GetBytes(Integer32);;
+            byte[] TransmitBuffer = BitConverter.GetBytes(Value);
 
 
             return USB.SetReport(new byte[] { Convert.ToByte(CMD.CMD_DAC_WRITE),
